@@ -13,7 +13,7 @@ namespace Ixvevo.Bridge.Client.SDKs.DeviceSDK
     public static class DeviceHelper
     {
         private const string DeviceServiceName = "DeviceService";
-        private const string RpcClientEndPointName = "HPSysInfoRpcEndpoint";
+        internal const string RpcClientEndPointName = "HPSysInfoRpcEndpoint";
         private const int NotFilterBiosEvent = 0;
 
         /// <summary>
