@@ -48,24 +48,20 @@ namespace Ixvevo.Bridge.Client.SDKs.DeviceSDK
 
             // NotFilterBiosEvent is not passed here; only the service name, parameters and command
             // code select the operation.
-            JObject response = await RpcClientUtil.RunCustomCapabilityCommandAsync<JObject>(client, utilHelper, logger,
+            return await RpcClientUtil.RunCustomCapabilityCommandAsync<JObject>(client, utilHelper, logger,
                 DeviceServiceName,
                 jsonParams,
                 (uint)DeviceServiceCommands.Disable);
-
-            return response;
         }
 
         public static async Task<JObject> EnableAsync(string deviceId, string deviceClass = null)
         {
             string jsonParams = JsonConvert.SerializeObject(new CommandParamsRequest(deviceId, deviceClass));
 
-            JObject response = await RpcClientUtil.RunCustomCapabilityCommandAsync<JObject>(client, utilHelper, logger,
+            return await RpcClientUtil.RunCustomCapabilityCommandAsync<JObject>(client, utilHelper, logger,
                 DeviceServiceName,
                 jsonParams,
                 (uint)DeviceServiceCommands.Enable);
-
-            return response;
         }
 
         /// <summary>
@@ -75,12 +71,10 @@ namespace Ixvevo.Bridge.Client.SDKs.DeviceSDK
         {
             string jsonParams = JsonConvert.SerializeObject(new CommandParamsRequest(deviceId, deviceClass));
 
-            JObject response = await RpcClientUtil.RunCustomCapabilityCommandAsync<JObject>(client, utilHelper, logger,
+            return await RpcClientUtil.RunCustomCapabilityCommandAsync<JObject>(client, utilHelper, logger,
                 DeviceServiceName,
                 jsonParams,
                 (uint)DeviceServiceCommands.Status);
-
-            return response;
         }
 
     }
