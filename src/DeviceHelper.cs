@@ -4,7 +4,6 @@ using Ixvevo.Bridge.Client.Utils;
 using Ixvevo.Bridge.Logging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using System;
 using System.Threading.Tasks;
 using Ixvevo.Bridge.Client.SDKs.DeviceSDK.JsonObjects;
 

@@ -1,5 +1,3 @@
-using Ixvevo.Bridge.Client.Error;
-
 namespace Ixvevo.Bridge.Client.SDKs.DeviceSDK.Enums
 {
     enum DeviceServiceCommands
